@@ -1,0 +1,17 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class DestroyAfter : MonoBehaviour
+{
+    void Start()
+    {
+        StartCoroutine(SortOfUpgradeDataLater());
+    }
+    IEnumerator SortOfUpgradeDataLater()
+    {
+        yield return new WaitForSeconds(2.0f);
+        gameObject.SetActive(false);
+
+    }
+}
