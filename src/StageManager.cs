@@ -85,7 +85,7 @@ public class StageManager : MonoBehaviour {
         {
             //Setting Stage
             {
-                stageslots.Add(Instantiate(stage));
+                stageslots.Add(Instantiate(this.stage));
                 stageslots[i].transform.SetParent(stagePanel.transform);
                 StageData temp2 = stageslots[i].GetComponent<StageData>();
                 temp2.StageNum.text = i.ToString();

@@ -9,6 +9,7 @@ public class Tooltip: MonoBehaviour {
 
     // Use this for initialization
     void Start () {
+        tooltip = GameObject.Find("Tooltip");
     }
 
     void FixedUpdate () {
