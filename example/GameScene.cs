@@ -178,7 +178,11 @@ public static class GameScene
         buff.AddComponent<SpriteRenderer>();
         buff.AddComponent<Destroyself>();
         skillCreate.BuffEffect = Pool(buff);
-        skillCreate.healEffect = Pool(buff);
+        GameObject heal = Prefab("Heal");
+        heal.AddComponent<SpriteRenderer>();
+        heal.AddComponent<Destroyself>();
+        Clip(heal, (1f, "DestroySelf"));
+        skillCreate.healEffect = Pool(heal);
         for (int id = 0; id < 15; id++)
         {
             SkillCreate.ActiveSkillList s = new SkillCreate.ActiveSkillList();
@@ -372,7 +376,8 @@ public static class GameScene
     static GameObject SkillObject(int id)
     {
         GameObject go = Field(Prefab("Skill" + id, id == 1 ? "Unit" : "AttEffect"), 2f, true);
-        go.AddComponent<Animator>();
+        if (id == 1) Clip(go, (9.5f, "SkillDamage"), (10f, "selfDestroy"));
+        else Clip(go, (0.5f, "SkillDamage"), (1f, "selfDestroy"));
         ActiveSkill skill = go.AddComponent<ActiveSkill>();
         EffectAni ani = go.AddComponent<EffectAni>();
         ani.thisObj = go;
@@ -385,6 +390,14 @@ public static class GameScene
             go.AddComponent<UnitFSM>().disposable = true;
         }
         return go;
+    }
+
+    // 애니메이션 클립의 이벤트 (시간, 함수 이름)
+    static void Clip(GameObject go, params (float time, string function)[] events)
+    {
+        Animator animator = go.AddComponent<Animator>();
+        animator.eventTimes = events.Select(e => e.time).ToArray();
+        animator.eventFunctions = events.Select(e => e.function).ToArray();
     }
 
     static Button Button(GameObject parent, string name, Action onClick = null)

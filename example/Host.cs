@@ -78,10 +78,22 @@ public static class Host
         var sb = new StringBuilder(type + " " + index + "\n");
         foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
         {
-            string v = Describe(f.GetValue(c));
+            object value = f.GetValue(c);
+            string v = Describe(value);
             if (v != null) sb.Append("  " + f.Name + ": " + v + "\n");
+            if (value is IList list && list.Count > 0 && !(list[0] is UnityEngine.Object) && list[0].GetType().IsClass && !(list[0] is string))
+            {
+                for (int i = 0; i < list.Count; i++) sb.Append("    " + i + ": " + Fields(list[i]) + "\n");
+            }
         }
         return sb.ToString();
+    }
+
+    // 목록 속 데이터 한 줄: 이름=값
+    static string Fields(object row)
+    {
+        return string.Join(", ", row.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance)
+            .Select(f => (f.Name, Describe(f.GetValue(row)))).Where(p => p.Item2 != null).Select(p => p.Name + "=" + p.Item2));
     }
 
     static string Describe(object v)

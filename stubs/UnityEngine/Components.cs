@@ -87,7 +87,26 @@ namespace UnityEngine
     {
         public string lastTrigger { get; private set; }
 
+        // The clip's animation events, as the animation asset holds them: each time the object is shown,
+        // eventFunctions[i] is called on its behaviours eventTimes[i] seconds later.
+        public float[] eventTimes = new float[0];
+        public string[] eventFunctions = new string[0];
+        double clipStart = -1;
+
         public void SetTrigger(string name) { lastTrigger = name; }
+
+        internal void Tick()
+        {
+            if (!isActiveAndEnabled)
+            {
+                clipStart = -1;
+                return;
+            }
+            if (clipStart < 0) clipStart = Engine.Now - Engine.StepSeconds;
+            double before = Engine.Now - Engine.StepSeconds - clipStart, after = Engine.Now - clipStart;
+            for (int i = 0; i < eventTimes.Length && isActiveAndEnabled; i++)
+                if (eventTimes[i] > before + 1e-4 && eventTimes[i] <= after + 1e-4) Engine.SendMessage(gameObject, eventFunctions[i]);
+        }
     }
 
     public class AudioClip : Object { }

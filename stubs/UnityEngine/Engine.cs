@@ -12,6 +12,7 @@ namespace UnityEngine
         internal static readonly List<GameObject> objects = new List<GameObject>();
         static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
         static readonly List<Collider2D> colliders = new List<Collider2D>();
+        static readonly List<Animator> animators = new List<Animator>();
         static readonly Dictionary<string, List<GameObject>> byTag = new Dictionary<string, List<GameObject>>();
         static readonly List<Coroutine> routines = new List<Coroutine>();
         static readonly HashSet<(Collider2D, Collider2D)> overlaps = new HashSet<(Collider2D, Collider2D)>();
@@ -59,6 +60,7 @@ namespace UnityEngine
                 }
                 Call(mb, mb.messages.fixedUpdate, null);
             }
+            foreach (Animator anim in animators.ToArray()) anim.Tick();
             PhysicsStep();
             RunCoroutines();
             if (pendingScene != null)
@@ -127,6 +129,7 @@ namespace UnityEngine
         {
             if (c is MonoBehaviour mb) behaviours.Add(mb);
             if (c is Collider2D col) colliders.Add(col);
+            if (c is Animator anim) animators.Add(anim);
         }
 
         internal static List<GameObject> Tagged(string tag)
@@ -161,6 +164,7 @@ namespace UnityEngine
             objects.Clear();
             behaviours.Clear();
             colliders.Clear();
+            animators.Clear();
             byTag.Clear();
             routines.Clear();
             overlaps.Clear();
@@ -171,6 +175,7 @@ namespace UnityEngine
             objects.RemoveAll(go => go.destroyed);
             behaviours.RemoveAll(c => c.destroyed);
             colliders.RemoveAll(c => c.destroyed);
+            animators.RemoveAll(c => c.destroyed);
             foreach (List<GameObject> list in byTag.Values) list.RemoveAll(go => go.destroyed);
             routines.RemoveAll(co => co.done);
         }
@@ -295,6 +300,16 @@ namespace UnityEngine
         {
             foreach (Component c in go.components.ToArray())
                 if (c is MonoBehaviour mb && !mb.destroyed && go.activeInHierarchy) Call(mb, message(mb.messages), arg);
+        }
+
+        // An animation event: the named method (no arguments) on each behaviour of the object that has it
+        internal static void SendMessage(GameObject go, string name)
+        {
+            foreach (Component c in go.components.ToArray())
+            {
+                MethodInfo m = c is MonoBehaviour ? c.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) : null;
+                if (m != null && go.activeInHierarchy) Call((MonoBehaviour)c, m, null);
+            }
         }
 
         // Coroutines
