@@ -105,14 +105,17 @@ public class PlayerParams : MonoBehaviour
                 else
                 {
                     MonsterManager.instance.stageBossSummoning = false;
-                    StageManager.instance.StageLockOn(StageManager.instance.stageGrade, StageManager.instance.curStageId + 2);
-                    QuestManager.instance.StageCount();
                     if (StageManager.instance.curStageId == 30)
                     {
+                        // 마지막 스테이지: 다음 난이도가 열리고 그 2스테이지까지
+                        StageManager.instance.StageLockOn(StageManager.instance.stageGrade + 1, 2);
+                        QuestManager.instance.StageCount();
                         StageManager.instance.AutoNextGrade();
                     }
                     else
                     {
+                        StageManager.instance.StageLockOn(StageManager.instance.stageGrade, StageManager.instance.curStageId + 2);
+                        QuestManager.instance.StageCount();
                         StageManager.instance.AutoNextStage();
                     }
                 }
