@@ -51,8 +51,6 @@ namespace UnityEngine
         }
 
         public Transform parent { get { return parentTransform; } set { SetParent(value); } }
-        public int childCount { get { return children.Count; } }
-        public Transform GetChild(int index) { return children[index]; }
 
         public void SetParent(Transform newParent) { SetParent(newParent, true); }
 
