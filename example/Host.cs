@@ -44,8 +44,8 @@ public static class Host
 
     public static void Click(string name)
     {
-        GameObject go = Engine.Objects.FirstOrDefault(o => o.name == name && o.GetComponent<Button>() != null);
-        if (go == null) throw new ArgumentException("no button named " + name);
+        GameObject go = Engine.Objects.FirstOrDefault(o => o.name == name && o.activeInHierarchy && o.GetComponent<Button>() != null);
+        if (go == null) throw new ArgumentException("no shown button named " + name);
         Press(go.GetComponent<Button>());
     }
 
@@ -106,12 +106,20 @@ public static class Host
             case Button b: return b == null ? null : (b.gameObject.activeInHierarchy ? "button" : "hidden button") + (b.interactable ? "" : ", not interactable");
             case Image i: return i == null ? null : "image " + Colour(i.color) + (i.gameObject.activeInHierarchy ? "" : " (hidden)");
             case AudioSource a: return a == null ? null : a.isPlaying ? "playing " + a.clip.name : "silent";
-            case GameObject g: return g == null ? null : g.activeInHierarchy ? "shown" : "hidden";
+            case GameObject g: return g == null ? null : g.activeInHierarchy ? "shown" + Popups(g) : "hidden";
             case Item item: return item.ID + " " + item.Title;
             case Skill skill: return skill.ID + " " + skill.Title;
             case ICollection list: return list.Count + " items";
         }
         return null;
+    }
+
+    // 그 아래 떠 있는 글 (획득/사용 알림)
+    static string Popups(GameObject g)
+    {
+        string[] texts = Engine.Objects.Where(o => o.activeInHierarchy && o.transform.parent == g.transform && o.GetComponent<OneDirection>() != null)
+            .Select(o => o.GetComponentInChildren<Text>()).Where(t => t != null).Select(t => "\"" + t.text + "\"").ToArray();
+        return texts.Length == 0 ? "" : ": " + string.Join(", ", texts);
     }
 
     static string Colour(Color c)
