@@ -306,10 +306,7 @@ namespace UnityEngine
         internal static void SendMessage(GameObject go, string name)
         {
             foreach (Component c in go.components.ToArray())
-            {
-                MethodInfo m = c is MonoBehaviour ? c.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) : null;
-                if (m != null && go.activeInHierarchy) Call((MonoBehaviour)c, m, null);
-            }
+                if (c is MonoBehaviour mb && go.activeInHierarchy) Call(mb, FindMethod(mb.GetType(), name, Type.EmptyTypes), null);
         }
 
         // Coroutines
