@@ -465,7 +465,6 @@ namespace UnityEngine
 
         public static T Load<T>(string path) where T : Object
         {
-            if (typeof(Component).IsAssignableFrom(typeof(T)) || typeof(T) == typeof(GameObject)) return null;
             if (!loaded.TryGetValue((typeof(T), path), out Object asset))
             {
                 asset = (Object)Activator.CreateInstance(typeof(T), true);
