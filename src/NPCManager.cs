@@ -9,6 +9,11 @@ public class NPCManager : MonoBehaviour
     public Text lilyText;
     public Text boyText;
 
+    void Start()
+    {
+        Reseting();
+    }
+
     public void Reseting()
     {
         BongbaText.text = TranslationManager.instance.NPC_BongbaTextList[Random.Range(0, 10)];

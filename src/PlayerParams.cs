@@ -125,7 +125,14 @@ public class PlayerParams : MonoBehaviour
         else if (CompareTag("Player"))
         {
             CostManager.instance.TextInfoScreen(TranslationManager.instance.textInfo[6]);
-            StageManager.instance.HomeTown();
+            if (StageManager.instance.curStageId == 999)
+            {
+                BossLevelManager.instance.GoHome();
+            }
+            else
+            {
+                StageManager.instance.HomeTown();
+            }
             curHp = maxHp;
         }
         else if (disposable)

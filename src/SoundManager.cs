@@ -17,6 +17,11 @@ public class SoundManager : MonoBehaviour
         { instance = this; }
     }
 
+    void Start()
+    {
+        Bgm();
+    }
+
     public void Bgm()
     {
         PlayBgm(bgm);

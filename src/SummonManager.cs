@@ -44,14 +44,17 @@ public class SummonManager : MonoBehaviour
     public void SummonUnitInit(GameObject go, int id)
     {
         PlayerParams unit = go.GetComponent<PlayerParams>();
+        int plusLevel = CollectionManager.instance.List[id - 1].plusLevel;
         unit.unitNum = id;
-        unit.attackMinReceive = itembase.database[id].Att;
-        unit.maxHpReceive = itembase.database[id].Hp;
+        unit.attackMinReceive = itembase.database[id].Att + (plusLevel - 1) * 100;
+        unit.maxHpReceive = itembase.database[id].Hp + (plusLevel - 1) * 200;
         unit.InitParams();
+        SkillCreate.instance.PassiveSkillActiveUpdate();
         unit.curHp = unit.maxHp;
 
         QuestManager.instance.SummonCount();
         CollectionManager.instance.NewMonActive(id);
+        UpgradeManager.instance.AddUnit(id);
     }
 
     // 고스트 나이트 소환: 레벨만큼, summonTime초 동안
@@ -76,5 +79,6 @@ public class SummonManager : MonoBehaviour
 
             knight.GetComponent<Destroyself>().BuffSkillSetAcitve(summonTime);
         }
+        SkillCreate.instance.PassiveSkillActiveUpdate();
     }
 }

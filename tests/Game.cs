@@ -23,7 +23,7 @@ public abstract class Game : IDisposable
         Engine.Reset();
         foreach (var (key, value) in saved) PlayerPrefs.SetInt(key, value);
         PlayerPrefs.Save();
-        UnityEngine.Random.InitState(7);
+        UnityEngine.Random.InitState(13);
         GameScene.Register();
         Engine.LoadScene(GameScene.Name);
         Engine.Run(1f);

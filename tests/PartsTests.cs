@@ -101,6 +101,7 @@ public class PartsTests : Game
         Assert.Equal("7", row.plusattText.text);
         Assert.Equal(29, Unit(20).attackMin);
         Assert.Equal(109, Unit(20).maxHp);
+        Assert.Equal(109, Unit(20).curHp);
 
         Click("UpgradeData", 0, "AbilityButton");
         Assert.True(UIManager.instance.UnitAbilityScreen.activeSelf);
@@ -122,6 +123,33 @@ public class PartsTests : Game
         Assert.Equal(0, PlayerPrefs.GetInt("UpgradeManager0"));
         Assert.Empty(UpgradeManager.instance.UpgradeDatas);
         Assert.Null(Unit(20));
+    }
+
+    [Fact]
+    public void RaisedMonstersJoinMemberSlots()
+    {
+        Start(With(("UpgradeManager1", 2), ("UpgradeManager3", 4), ("Upgrade_attPlus0", 9), ("CurSummonSec", 100), ("CollectionNewMon1", 1), ("CollectionNewMon2", 1), ("CollectionNewMon4", 1)));
+        UnitManager.instance.UnitSummon(1);
+        Assert.Equal(1, PlayerPrefs.GetInt("UpgradeManager0"));
+        Assert.Equal(2, PlayerPrefs.GetInt("Upgrade_Grade0"));
+        Assert.Equal(0, PlayerPrefs.GetInt("Upgrade_attPlus0"));
+        UpgradeData row = UpgradeManager.instance.UpgradeDatas.Last().GetComponent<UpgradeData>();
+        Assert.Equal("Squirrel", row.nameText.text);
+        Assert.Equal("0", row.plusattText.text);
+        Wait(4);
+        UnitManager.instance.UnitSummon(2);
+        Assert.Equal("The same kind of monster is already in the member slot.", Info);
+        Wait(4);
+        UnitManager.instance.UnitSummon(3);
+        Assert.Equal("Added to member slots!", Info);
+        Wait(4);
+        UnitManager.instance.UnitSummon(5);
+        Assert.Equal("Member slot is full. Exclude existing members or increase slot.", Info);
+        Assert.NotNull(Unit(5));
+
+        Start();
+        Assert.Equal(new[] { 1, 2, 3, 4 }, UpgradeManager.instance.UpgradeDatas.Select(d => d.GetComponent<UpgradeData>().id));
+        Assert.Equal(2, Find<UpgradeData>().ranGrade);
     }
 
     [Fact]

@@ -59,6 +59,9 @@ public class ProgressTests : Game
     public void TravelToStage()
     {
         Start();
+        NPCManager npc = Tagged("BG").Single().GetComponent<NPCManager>();
+        Assert.Contains(npc.BongbaText.text, TranslationManager.instance.NPC_BongbaTextList.Take(10));
+        Assert.True(SoundManager.instance.bgmSource.isPlaying);
         OpenPortal();
         Click("StageData", 1, "thisButton");
         Assert.True(StageManager.instance.blackScreen.activeSelf);
@@ -79,7 +82,7 @@ public class ProgressTests : Game
         Wait(3f);
         Assert.Equal(0, StageManager.instance.curStageId);
         Assert.Empty(Tagged("Enemy"));
-        NPCManager npc = Tagged("BG").Single().GetComponent<NPCManager>();
+        npc = Tagged("BG").Single().GetComponent<NPCManager>();
         Assert.Contains(npc.BongbaText.text, TranslationManager.instance.NPC_BongbaTextList.Take(10));
         PlayerParams player = Player.GetComponent<PlayerParams>();
         player.SetEnemyAttack(100);
@@ -154,6 +157,24 @@ public class ProgressTests : Game
         Wait(3f);
         Assert.Equal(0, StageManager.instance.curStageId);
         Assert.InRange(PlayerPrefs.GetInt("BossLevelCoolTime"), 500, 600);
+    }
+
+    [Fact]
+    public void StunnedInBossLevelFindsExitPortalNextTime()
+    {
+        Start();
+        Click("BossLevelOpen");
+        Click("WayPoint");
+        Wait(2f);
+        Kill(Player);
+        Wait(3f);
+        Assert.Equal(0, StageManager.instance.curStageId);
+        Wait(600f);
+        Click("BossLevelOpen");
+        Click("WayPoint");
+        Wait(1.5f);
+        Assert.Equal(999, StageManager.instance.curStageId);
+        Assert.Single(Tagged("Portal"));
     }
 
     [Fact]
