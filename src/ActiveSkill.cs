@@ -12,8 +12,6 @@ public class ActiveSkill : MonoBehaviour
   
     private void Start()
     {
-        damage = 1;
-        skillDamage = false;
     }
    
  

@@ -147,8 +147,8 @@ public class CollectionManager : MonoBehaviour {
         {
             List[i].count += 1;
         }       
-        UpdateItems();     
         newButton.SetActive(false);
+        UpdateItems();     
     }
 
     void ABPurchase(CollectionManagerList bought)

@@ -336,6 +336,10 @@ public class SkillCreate : MonoBehaviour {
     IEnumerator PassiveSkillActive(int id, int attPlus, int hpPlus, int hpRe, int coolTime, int moveSpeed, bool onOff)
     {
         yield return new WaitForSeconds(0.5f);
+        if (id == 10) { curmoveSpeed = moveSpeed; }
+        if (id == 11) { curhpRe = hpRe; }
+        if (id == 13) { curattPlus = attPlus; }
+        if (id == 14) { curhpPlus = hpPlus; }
         Units = GameObject.FindGameObjectsWithTag("Unit");
         for (int i = 0; i < Units.Length; i++)
         {
@@ -346,23 +350,19 @@ public class SkillCreate : MonoBehaviour {
             {
                 fsm.moveSkillAniSpeed = moveSpeed;
                 fsm.moveSkillPlusSpeed = moveSpeed;
-                curmoveSpeed = moveSpeed;
             }
             if (id == 11)
             {
                 params1.passiveHPReSkillReceive = hpRe;
-                curhpRe = hpRe;
             }
             if (id == 13)
             {
                 params1.passiveattackMinSkillPlusReceive = attPlus;
-                curattPlus = attPlus;
             }
 
             if (id == 14)
             {
                 params1.passivemaxHpSkillPlusReceive = hpPlus;
-                curhpPlus = hpPlus;
             }
 
             params1.InitParams();

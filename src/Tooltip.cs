@@ -10,6 +10,7 @@ public class Tooltip: MonoBehaviour {
     // Use this for initialization
     void Start () {
         tooltip = GameObject.Find("Tooltip");
+        tooltip.SetActive(false);
     }
 
     void FixedUpdate () {

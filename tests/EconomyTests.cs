@@ -104,9 +104,9 @@ public class EconomyTests : Game
     [Fact]
     public void Collection()
     {
-        Start(("diacost", 1));
+        Start(("diacost", 1), ("CollectionNewMon1", 1), ("CollectionRewardYet1", 1));
         QuestItem row = Find<QuestItem>(QuestRows);
-        Assert.Equal(56, Enumerable.Range(QuestRows, 56).Count(i => ((Color32)Find<QuestItem>(i).icon.color).Equals(new Color32(0, 0, 0, 200))));
+        Assert.Equal(55, Enumerable.Range(QuestRows, 56).Count(i => ((Color32)Find<QuestItem>(i).icon.color).Equals(new Color32(0, 0, 0, 200))));
         Assert.False(row.thisButton.interactable);
         Travel(1);
         Wait(4f);
@@ -121,6 +121,9 @@ public class EconomyTests : Game
         Assert.Equal(101, CostManager.instance.diacost);
         Assert.Equal("200", Find<QuestItem>(QuestRows + 1).cost.text);
         Assert.Equal(2, PlayerPrefs.GetInt("CollectionCount"));
+        Assert.True(CollectionManager.instance.newButton.activeSelf);
+        Click("QuestItem", QuestRows + 1, "thisButton");
+        Assert.Equal(301, CostManager.instance.diacost);
         Assert.False(CollectionManager.instance.newButton.activeSelf);
 
         PlayerParams unit = Tagged("Unit").Single().GetComponent<PlayerParams>();
@@ -128,7 +131,7 @@ public class EconomyTests : Game
         Click("QuestItem", QuestRows, "plusUpButton");
         Click("PlusLevelUp");
         Wait(0.5f);
-        Assert.Equal(0, CostManager.instance.diacost);
+        Assert.Equal(200, CostManager.instance.diacost);
         Assert.Equal(2, PlayerPrefs.GetInt("Plus_Level0"));
         Assert.Equal(attack + 100, unit.attackMin);
     }

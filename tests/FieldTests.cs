@@ -142,7 +142,7 @@ public class FieldTests : Game
         Assert.False(Skill(3).ActiveSkillButton.interactable);
         Wait(1);
         Assert.Equal("00:19", Skill(3).ActiveSkillText.text);
-        Assert.True(Until(() => numbers.Contains("30"), 2));
+        Assert.True(Until(() => numbers.Contains("30"), 0.5f));
 
         Click("ActiveSkillCreate0");
         Click("ActiveSkillCreate1");
@@ -235,6 +235,23 @@ public class FieldTests : Game
         Assert.Equal(1, unit.GetComponent<UnitFSM>().moveSkillPlusSpeed);
         Assert.Equal("32", Row().attText.text);
         Assert.Equal("150", Row().hpText.text);
+    }
+
+    [Fact]
+    public void RaisedUnitsGetPlusLevelAndHeldPassives()
+    {
+        Start(("SkillManager0", 0), ("SkillManager1", 13), ("SkillManager2", 14), ("SkillManager3", 1), ("Plus_Level0", 3));
+        Wait(30);
+        Click("ActiveSkillCreate0");
+        GameObject knight = Tagged("Unit").First(g => g.name == "GhostKnight(Clone)");
+        Assert.Equal(30, knight.GetComponent<PlayerParams>().attackMin);
+        // 둘째는 같은 종류라 맴버 슬롯에 못 들어간다
+        UnitManager.instance.UnitSummon(1);
+        Wait(0.1f);
+        UnitManager.instance.UnitSummon(1);
+        PlayerParams[] raised = Tagged("Unit").Select(g => g.GetComponent<PlayerParams>()).Where(p => p.unitNum == 1).ToArray();
+        Assert.Equal(2, raised.Length);
+        Assert.All(raised, unit => Assert.Equal((5 + 200 + 10, 40 + 400 + 50, 490), (unit.attackMin, unit.maxHp, unit.curHp)));
     }
 
     [Fact]

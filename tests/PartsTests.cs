@@ -194,7 +194,8 @@ public class PartsTests : Game
     public void Tooltip()
     {
         Start(English);
-        Tooltip tip = Find<Tooltip>();
+        Tooltip tip = Engine.Objects.Single(o => o.name == "Tooltip").GetComponent<Tooltip>();
+        Assert.False(tip.gameObject.activeSelf);
         tip.Activate(Find<ItemDatabase>().database[20]);
         Assert.True(tip.gameObject.activeSelf);
         Assert.Equal("<color=#ff0000>Giant</color>\n\n거인\nPower:22", tip.GetComponentInChildren<Text>().text);
