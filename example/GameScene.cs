@@ -122,6 +122,10 @@ public static class GameScene
                 GameObject townPortal = PortalObject(new GameObject("TownPortal"));
                 townPortal.transform.SetParent(bg.transform);
                 townPortal.transform.localPosition = new Vector3(0f, 5f, 0f);
+                // 보스 레벨 입장 대기 시간 (BossLevelManager가 태그로 찾는다)
+                GameObject portalText = Text(bg, "RedPortalText").gameObject;
+                portalText.tag = "RedPortalText";
+                portalText.transform.localPosition = new Vector3(1.5f, 5f, 0f);
             }
             stage.stageObjs[i] = Pool(bg);
         }
@@ -172,7 +176,7 @@ public static class GameScene
 
         // 스킬 15개: 0~4 액티브, 5~9 버프, 10~14 패시브
         int[] skillDamage = { 20, 10, 15, 30, 50, 10, 50, 100, 50, 1000, 1, 5, 5, 10, 50 };
-        int[] skillCount = { 1, 3, 3, 3, 3, 30, 30, 30, 5, 1, 1, 1, 1, 1, 1 };
+        int[] skillCount = { 1, 3, 3, 3, 3, 60, 60, 60, 5, 1, 1, 1, 1, 1, 1 };
         int[] skillCool = { 30, 20, 25, 20, 40, 60, 60, 60, 30, 60, 10, 10, 10, 10, 10 };
         GameObject buff = Prefab("Buff");
         buff.AddComponent<SpriteRenderer>();

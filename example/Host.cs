@@ -54,7 +54,9 @@ public static class Host
         Component c = Find(type, index);
         FieldInfo f = c.GetType().GetField(field);
         if (f == null) throw new ArgumentException(type + " has no field " + field);
-        Press((Button)f.GetValue(c));
+        Button button = (Button)f.GetValue(c);
+        if (!button.gameObject.activeInHierarchy) throw new ArgumentException("no shown button " + type + " " + index + " " + field);
+        Press(button);
     }
 
     static void Press(Button button)
@@ -105,7 +107,7 @@ public static class Host
             case Text t: return t == null ? null : "\"" + t.text + "\"" + (t.gameObject.activeInHierarchy ? "" : " (hidden)");
             case Button b: return b == null ? null : (b.gameObject.activeInHierarchy ? "button" : "hidden button") + (b.interactable ? "" : ", not interactable");
             case Image i: return i == null ? null : "image " + Colour(i.color) + (i.gameObject.activeInHierarchy ? "" : " (hidden)");
-            case AudioSource a: return a == null ? null : a.isPlaying ? "playing " + a.clip.name : "silent";
+            case AudioSource a: return a == null ? null : (a.isPlaying ? "playing " + a.clip.name : "silent") + (a.lastPlayed != null && a.lastPlayed != a.clip ? ", last played " + a.lastPlayed.name : "");
             case GameObject g: return g == null ? null : g.activeInHierarchy ? "shown" + Popups(g) : "hidden";
             case Item item: return item.ID + " " + item.Title;
             case Skill skill: return skill.ID + " " + skill.Title;
@@ -136,6 +138,8 @@ public static class Host
             PlayerParams pp = go.GetComponent<PlayerParams>();
             sb.Append(string.Format(CultureInfo.InvariantCulture, "  {0} at ({1:0.0}, {2:0.0})", go.name, p.x, p.y));
             if (pp != null) sb.Append(" unit " + pp.unitNum + " HP " + pp.curHp + "/" + pp.maxHp);
+            Text text = go.GetComponent<Text>();
+            if (text != null) sb.Append(" \"" + text.text + "\"");
             sb.Append("\n");
         }
         return sb.Length == 0 ? "  none\n" : sb.ToString();

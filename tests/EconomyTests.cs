@@ -122,6 +122,8 @@ public class EconomyTests : Game
         Assert.Equal("200", Find<QuestItem>(QuestRows + 1).cost.text);
         Assert.Equal(2, PlayerPrefs.GetInt("CollectionCount"));
         Assert.True(CollectionManager.instance.newButton.activeSelf);
+        Assert.Throws<System.ArgumentException>(() => Click("QuestItem", QuestRows, "thisButton"));
+        Assert.Equal(101, CostManager.instance.diacost);
         Click("QuestItem", QuestRows + 1, "thisButton");
         Assert.Equal(301, CostManager.instance.diacost);
         Assert.False(CollectionManager.instance.newButton.activeSelf);

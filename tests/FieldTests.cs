@@ -216,7 +216,7 @@ public class FieldTests : Game
         Click("BuffSkillCreate9");
         Assert.Equal(200, unit.curHp);
 
-        Wait(30);
+        Wait(60);
         Assert.Equal(22, unit.attackMin);
         Assert.Equal(100, unit.maxHp);
         Assert.Equal("22", Row().attText.text);

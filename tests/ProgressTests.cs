@@ -157,6 +157,8 @@ public class ProgressTests : Game
         Wait(3f);
         Assert.Equal(0, StageManager.instance.curStageId);
         Assert.InRange(PlayerPrefs.GetInt("BossLevelCoolTime"), 500, 600);
+        Wait(1f);
+        Assert.StartsWith("09:", Tagged("RedPortalText").Single().GetComponent<Text>().text);
     }
 
     [Fact]
