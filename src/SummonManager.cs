@@ -44,11 +44,10 @@ public class SummonManager : MonoBehaviour
     public void SummonUnitInit(GameObject go, int id)
     {
         PlayerParams unit = go.GetComponent<PlayerParams>();
-        int plusLevel = CollectionManager.instance.List[id - 1].plusLevel;
         unit.unitNum = id;
-        unit.attackMinReceive = itembase.database[id].Att + (plusLevel - 1) * 100;
-        unit.maxHpReceive = itembase.database[id].Hp + (plusLevel - 1) * 200;
-        unit.InitParams();
+        unit.attackMinReceive = itembase.database[id].Att;
+        unit.maxHpReceive = itembase.database[id].Hp;
+        unit.PlusLevelUpdate();
         SkillCreate.instance.PassiveSkillActiveUpdate();
         unit.curHp = unit.maxHp;
 
