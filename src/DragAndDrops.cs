@@ -100,12 +100,13 @@ public class DragAndDrops : MonoBehaviour
                     inputPosition = new Vector2((Mathf.Clamp(inputPosition.x, -18, 19.4f)), Mathf.Clamp(inputPosition.y, -23.96f, 22.51f));
                     player.GetComponent<PlayerFSM>().MoveTo(inputPosition);
                 }
+                if (!draggedObject.CompareTag("AttEffect")) draggedObject = null;
             }
         }
         else
         {
             RaycastHit2D[] hit;
-            hit = Physics2D.RaycastAll(inputPosition, inputPosition, 0.5f);
+            hit = Physics2D.RaycastAll(inputPosition, Vector2.zero, 0.5f);
             if (hit.Length > 0)
             {
                 RaycastHit2D hitInfo = hit[0];

@@ -88,7 +88,7 @@ public class SkillCreate : MonoBehaviour {
                     StartCoroutine(UnitSearch(id, 0, activeSkills[id].ActiveSkillDamage, 0, 0, 0));
                 if (id == 8)
                 {
-                    StartCoroutine(ActiveSkillTime(id, activeSkills[id].ActiveSkillDamage));
+                    StartCoroutine(ActiveSkillTime(id, 1f));
                 }
                 if (id == 9)
                 {
@@ -107,7 +107,7 @@ public class SkillCreate : MonoBehaviour {
         Units = GameObject.FindGameObjectsWithTag("Unit");
 
 
-        if(id==8)
+        if(id==8 && Units.Length > 0)
         {
             int i = Random.Range(0, Units.Length);
 
@@ -177,12 +177,12 @@ public class SkillCreate : MonoBehaviour {
                 buff.transform.localScale = Vector3.one * 1.5f;
             }
             
-            params1.maxHpSkillPlusReceive = hpPlus;
-            params1.attackMinSkillPlusReceive = attPlus;
-            params1.HPReSkillReceive = hpRe;
-            fsm.attackSkillAniSpeed = attSpeed;
-            fsm.moveSkillAniSpeed = moveSpeed;
-            fsm.moveSkillPlusSpeed = moveSpeed;
+            if (hpPlus != 0) params1.maxHpSkillPlusReceive = hpPlus;
+            if (attPlus != 0) params1.attackMinSkillPlusReceive = attPlus;
+            if (hpRe != 0) params1.HPReSkillReceive = hpRe;
+            if (attSpeed != 0) fsm.attackSkillAniSpeed = attSpeed;
+            if (moveSpeed != 0) fsm.moveSkillAniSpeed = moveSpeed;
+            if (moveSpeed != 0) fsm.moveSkillPlusSpeed = moveSpeed;
             params1.InitParams();
 
         }
@@ -218,8 +218,8 @@ public class SkillCreate : MonoBehaviour {
             }
             params1.HPReSkillReceive = 0;
           
-            fsm.moveSkillAniSpeed = 0;
-            fsm.moveSkillPlusSpeed = 0;
+            fsm.moveSkillAniSpeed = curmoveSpeed;
+            fsm.moveSkillPlusSpeed = curmoveSpeed;
             params1.InitParams();
 
         }
@@ -312,7 +312,7 @@ public class SkillCreate : MonoBehaviour {
             for (int i = 0; i < activeSkills.Count; i++)
             {
 
-                    activeSkills[i].ActiveSkillCoolCountMax -= activeSkills[i].ActiveSkillCoolCountMax/(100- activeSkills[id].ActiveSkillDamage);
+                    activeSkills[i].ActiveSkillCoolCountMax += activeSkills[id].ActiveSkillDamage;
                 if (activeSkills[i].ActiveSkillCoolCountMax < 0)
                 {
                     activeSkills[i].ActiveSkillCoolCountMax = 0;

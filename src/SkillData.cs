@@ -81,7 +81,7 @@ public class SkillData : MonoBehaviour , IBeginDragHandler, IDragHandler, IEndDr
 
 	public void OnDrag(PointerEventData eventData){
 		if (Skill != null) {
-			this.transform.position = eventData.position  ;
+			this.transform.position = eventData.position - offset;
 		}
 	}
 	public void OnEndDrag(PointerEventData eventData){

@@ -67,6 +67,7 @@ public class StageManager : MonoBehaviour {
     public Button bossButton;
     int bossButtoncoolTime = 0;
     bool activeBossTime = false;
+    bool activeHomeTime = false;
     public bool secondBossSummon = false;
 
 
@@ -318,6 +319,7 @@ public class StageManager : MonoBehaviour {
         {
             AutoNextSec = 10;
             WayPoint(stages[0]);
+            while (curStageId != 0) yield return null;
             StageGradeUp();
             CostManager.instance.TextInfoScreen(TranslationManager.instance.textInfo[13]);
             UIManager.instance.StageBossClearScreen.SetActive(false);
@@ -422,7 +424,7 @@ public class StageManager : MonoBehaviour {
 
         Transform player = GameObject.FindWithTag("Player").transform;
         StageData stageData = stageslots[id].GetComponent<StageData>();
-        stageslots[id].GetComponent<StageData>().thisButton.interactable = true;
+        if (curStageId != 999) stageslots[curStageId].GetComponent<StageData>().thisButton.interactable = true;
 
         stageData.thisButton.interactable = false;
 
@@ -567,13 +569,18 @@ public class StageManager : MonoBehaviour {
     void LoadhomeButtonButtonsTimeStart()
     {
         homeButtoncoolTime = homeButtoncoolTimeMax;
-        StartCoroutine(LoadhomeButtonButtonsTime());
+        if (!activeHomeTime)
+        {
+            StartCoroutine(LoadhomeButtonButtonsTime());
+            activeHomeTime = true;
+        }
         portalClose = true;
     }
     IEnumerator LoadhomeButtonButtonsTime()
     {
         yield return new WaitForSeconds(1f);
-        if (curStageId != 0 || curStageId != 999)
+        activeHomeTime = false;
+        if (curStageId != 0 && curStageId != 999)
         {
 
             if (tutoHomeClose)
@@ -595,6 +602,7 @@ public class StageManager : MonoBehaviour {
                 homeButton.GetComponentInChildren<Text>().text = timeText;
                 homeButton.interactable = false;
                 StartCoroutine(LoadhomeButtonButtonsTime());
+                activeHomeTime = true;
             }
             else
             {
@@ -623,7 +631,7 @@ public class StageManager : MonoBehaviour {
     IEnumerator LoadbossButtonButtonsTime()
     {
         yield return new WaitForSeconds(1f);
-        if (curStageId != 0 || curStageId != 999)
+        if (curStageId != 0 && curStageId != 999)
         {
             if (tutoHomeClose)
             {
@@ -655,7 +663,7 @@ public class StageManager : MonoBehaviour {
         else
         {
             bossButton.GetComponentInChildren<Text>().text = string.Empty;
-            if (curStageId != 0)
+            if (curStageId != 0 && curStageId != 999)
             {
                 if (!secondBossSummon)
                 {
@@ -671,7 +679,7 @@ public class StageManager : MonoBehaviour {
                 
             }
             bossButtoncoolTime = bossButtoncoolTimeMax;
-            if (curStageId != 0)
+            if (curStageId != 0 && curStageId != 999)
             {
                 bossButton.gameObject.SetActive(true);
             }

@@ -225,7 +225,7 @@ public class UnitManager : MonoBehaviour
     {
         for (int i = 0; i < SaveUnits.Length; i++)
         {
-            if (SaveUnits[i].GetComponent<PlayerParams>().unitNum == SellunitNum)
+            if (SaveUnits[i] != null && SaveUnits[i].GetComponent<PlayerParams>().unitNum == SellunitNum)
             {
                 Destroy(SaveUnits[i].gameObject);
             }

@@ -209,10 +209,14 @@ public class FieldTests : Game
 
         Click("BuffSkillCreate7");
         Assert.Equal(200, unit.maxHp);
+        Assert.Equal(32, unit.attackMin);
         Assert.Equal("200", Row().hpText.text);
         Assert.Equal(100, unit.curHp);
         Click("BuffSkillCreate8");
         Assert.Equal(150, unit.curHp);
+        Wait(1.05f);
+        Assert.Equal(200, unit.curHp);
+        unit.SetEnemyAttack(150);
         Click("BuffSkillCreate9");
         Assert.Equal(200, unit.curHp);
 
@@ -235,6 +239,18 @@ public class FieldTests : Game
         Assert.Equal(1, unit.GetComponent<UnitFSM>().moveSkillPlusSpeed);
         Assert.Equal("32", Row().attText.text);
         Assert.Equal("150", Row().hpText.text);
+    }
+
+    [Fact]
+    public void BuffsLeaveTheMovePassive()
+    {
+        Start(("SkillManager0", 10), ("SkillManager1", 5), ("UpgradeManager0", 20));
+        Wait(60);
+        UnitFSM unit = Unit(20).GetComponent<UnitFSM>();
+        Click("BuffSkillCreate5");
+        Assert.Equal(1, unit.moveSkillPlusSpeed);
+        Wait(60);
+        Assert.Equal(1, unit.moveSkillPlusSpeed);
     }
 
     [Fact]
@@ -265,5 +281,9 @@ public class FieldTests : Game
         Assert.False(Skill(0).ActiveSkillButton.interactable);
         Wait(10);
         Assert.True(Skill(0).ActiveSkillButton.interactable);
+        // 패시브를 바꾸면 줄었던 쿨타임이 돌아온다
+        foreach (int slot in new[] { 0, 2, 3 }) Click("SkillData", slot, "thisButton");
+        Click("SkillReset");
+        Assert.Equal(new[] { 20, 60, 30 }, new[] { 3, 5, 0 }.Select(id => Skill(id).ActiveSkillCoolCountMax));
     }
 }

@@ -44,11 +44,12 @@ public class PartsTests : Game
         Assert.Equal(1, QuestManager.instance.List[4].curcount);
 
         SkillData icon = Find<SkillData>(1);
+        Vector3 start = icon.transform.position;
         var pointer = new PointerEventData(EventSystem.current) { position = new Vector2(40, 30) };
         icon.OnBeginDrag(pointer);
         pointer.position = new Vector2(90, 70);
         icon.OnDrag(pointer);
-        Assert.Equal(new Vector3(90, 70, 0), icon.transform.position);
+        Assert.Equal(start + new Vector3(50, 40, 0), icon.transform.position);
         icon.OnEndDrag(pointer);
         Assert.Equal(SkillManager.instance.Skillslots[1].transform, icon.transform.parent);
         Assert.Equal(SkillManager.instance.Skillslots[1].transform.position, icon.transform.position);

@@ -162,6 +162,35 @@ public class ProgressTests : Game
     }
 
     [Fact]
+    public void StageButtonsRestInTownAndBossLevel()
+    {
+        Start();
+        Travel(1);
+        Kill(Player);
+        Wait(3f);
+        Assert.Equal(0, StageManager.instance.curStageId);
+        Wait(15f);
+        Assert.False(StageManager.instance.homeButton.gameObject.activeSelf);
+        // 다녀온 스테이지에 다시 들어가고, 그 보스 카운트다운이 보스레벨에서 끝난다
+        Travel(1);
+        Assert.Equal(1, StageManager.instance.curStageId);
+        Wait(54f);
+        Kill(Player);
+        Wait(3f);
+        Click("BossLevelOpen");
+        Click("WayPoint");
+        Wait(3f);
+        Assert.Equal(999, StageManager.instance.curStageId);
+        Assert.False(StageManager.instance.bossButton.gameObject.activeSelf);
+        Assert.Single(Tagged("Boss"));
+        Kill(Player);
+        Wait(3f);
+        Travel(1);
+        Wait(60f);
+        Assert.Equal(2, Tagged("Boss").Length);
+    }
+
+    [Fact]
     public void StunnedInBossLevelFindsExitPortalNextTime()
     {
         Start();
@@ -220,6 +249,7 @@ public class ProgressTests : Game
         Wait(14f);
         Assert.Equal(0, StageManager.instance.curStageId);
         Assert.Equal("Hard", StageManager.instance.stageGradeText.text);
+        Assert.Equal(TranslationManager.instance.textInfo[13], Info);
         Assert.Equal(2, PlayerPrefs.GetInt("StageGradeLimit"));
     }
 
