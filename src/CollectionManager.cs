@@ -57,7 +57,7 @@ public class CollectionManager : MonoBehaviour {
 		for(int i = 0; i < List.Count; i++)
         {
 
-            GameObject Item = Instantiate(this.button) as GameObject;
+            GameObject Item = Instantiate(this.button);
             buttonITems.Add(Item);
             QuestItem button = Item.GetComponent<QuestItem>();
 

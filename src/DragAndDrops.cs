@@ -34,14 +34,7 @@ public class DragAndDrops : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        if (Application.platform == RuntimePlatform.IPhonePlayer || Application.platform == RuntimePlatform.Android)
-        {
-            pointerId = 0;
-        }
-        else
-        {
-            pointerId = 0;
-        }
+        pointerId = 0;
         player = GameObject.FindWithTag("Player");
         ring.SetActive(false);
     }
@@ -61,8 +54,7 @@ public class DragAndDrops : MonoBehaviour
     {
         get
         {
-            Vector2 inputPos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-            return inputPos;
+            return Camera.main.ScreenToWorldPoint(Input.mousePosition);
         }
     }
 
@@ -105,8 +97,7 @@ public class DragAndDrops : MonoBehaviour
         }
         else
         {
-            RaycastHit2D[] hit;
-            hit = Physics2D.RaycastAll(inputPosition, Vector2.zero, 0.5f);
+            RaycastHit2D[] hit = Physics2D.RaycastAll(inputPosition, Vector2.zero, 0.5f);
             if (hit.Length > 0)
             {
                 RaycastHit2D hitInfo = hit[0];

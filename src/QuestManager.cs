@@ -40,7 +40,7 @@ public class QuestManager : MonoBehaviour
         counter = 0;
         for (int index = 0; index < List.Length; index++)
         {
-            var go = Instantiate(button) as GameObject;
+            var go = Instantiate(button);
             buttonITems[counter] = go;
     
             QuestItem item = go.GetComponent<QuestItem>();

@@ -28,15 +28,12 @@ public class SkillData : MonoBehaviour , IBeginDragHandler, IDragHandler, IEndDr
 		skillM = GameObject.Find ("SkillManager").GetComponent<SkillManager> ();
 		skillM.Save ();
 
-		int tempLock = 0;
-
-		tempLock=PlayerPrefs.GetInt ("Skill_Lock" + slot);
+		int tempLock = PlayerPrefs.GetInt ("Skill_Lock" + slot);
 
 		if (tempLock == 1) {
 			LockOn.SetActive (true);
 			LockOff.SetActive (false);
 			lockthis = true;
-			tempLock = 1;
 		}
 
 
@@ -44,7 +41,6 @@ public class SkillData : MonoBehaviour , IBeginDragHandler, IDragHandler, IEndDr
 			LockOn.SetActive (false);
 			LockOff.SetActive (true);
 			lockthis = false;
-			tempLock = 0;
 		}
 	}
 	

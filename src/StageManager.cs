@@ -28,7 +28,7 @@ public class StageManager : MonoBehaviour {
             public int monsterId;
             public int monsterAmount;
         }
-        public StageManager.StageClass.Monster[] monsters;
+        public Monster[] monsters;
         public int bossId;
         public int stageNum;
     }

@@ -35,10 +35,10 @@ public class UnitManager : MonoBehaviour
     public Image player03Image;
     public Image player04Image;
 
-    public UnityEngine.UI.Button player01Button;
-    public UnityEngine.UI.Button player02Button;
-    public UnityEngine.UI.Button player03Button;
-    public UnityEngine.UI.Button player04Button;
+    public Button player01Button;
+    public Button player02Button;
+    public Button player03Button;
+    public Button player04Button;
 
     int player01On;
     int player02On;

@@ -480,11 +480,8 @@ namespace UnityEngine
         public static float dpi { get { return 160f; } }
     }
 
-    public enum RuntimePlatform { LinuxPlayer, Android, IPhonePlayer }
-
     public static class Application
     {
-        public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
         public static int targetFrameRate { get; set; } = -1;
     }
 
