@@ -61,20 +61,20 @@ public class CostManager : MonoBehaviour
         diacostText.text = "" + diacost.ToString("F0");
         PlayerPrefs.SetInt("diacost", diacost);
 
-        GameObject thingDestroyPlz = diaUpScreenObj.GetPooledObject();
-        thingDestroyPlz.SetActive(true);
-        thingDestroyPlz.transform.SetParent(diaUpPos.transform);
-        thingDestroyPlz.transform.position = DiaUpScreen.transform.position;
-        thingDestroyPlz.GetComponent<OneDirection>().TransReset();
-        thingDestroyPlz.transform.localScale = Vector3.one;
+        GameObject floatingText = diaUpScreenObj.GetPooledObject();
+        floatingText.SetActive(true);
+        floatingText.transform.SetParent(diaUpPos.transform);
+        floatingText.transform.position = DiaUpScreen.transform.position;
+        floatingText.GetComponent<OneDirection>().TransReset();
+        floatingText.transform.localScale = Vector3.one;
 
         if (TranslationManager.instance.curTrans == 1)
         {
-            thingDestroyPlz.GetComponentInChildren<Text>().text = "Get " + Mathf.Round(a) + " diamonds.";
+            floatingText.GetComponentInChildren<Text>().text = "Get " + Mathf.Round(a) + " diamonds.";
         }
         else
         {
-            thingDestroyPlz.GetComponentInChildren<Text>().text = Mathf.Round(a) + TranslationManager.instance.NotEnoughCostInfo[4];
+            floatingText.GetComponentInChildren<Text>().text = Mathf.Round(a) + TranslationManager.instance.NotEnoughCostInfo[4];
         }
     }
 
@@ -86,50 +86,50 @@ public class CostManager : MonoBehaviour
 
         
 
-        GameObject thingDestroyPlz = diaUpScreenObj.GetPooledObject();
-        thingDestroyPlz.SetActive(true);
-        thingDestroyPlz.transform.SetParent(diaUpPos.transform);
-        thingDestroyPlz.transform.position = DiaUpScreen.transform.position;
-        thingDestroyPlz.GetComponent<OneDirection>().TransReset();
-        thingDestroyPlz.transform.localScale = Vector3.one;
+        GameObject floatingText = diaUpScreenObj.GetPooledObject();
+        floatingText.SetActive(true);
+        floatingText.transform.SetParent(diaUpPos.transform);
+        floatingText.transform.position = DiaUpScreen.transform.position;
+        floatingText.GetComponent<OneDirection>().TransReset();
+        floatingText.transform.localScale = Vector3.one;
 
         if(TranslationManager.instance.curTrans == 1)
         {
-            thingDestroyPlz.GetComponentInChildren<Text>().text = "Use " + Mathf.Round(a) + " diamonds.";
+            floatingText.GetComponentInChildren<Text>().text = "Use " + Mathf.Round(a) + " diamonds.";
         }
         else
         {
-            thingDestroyPlz.GetComponentInChildren<Text>().text = Mathf.Round(a) + TranslationManager.instance.NotEnoughCostInfo[5];
+            floatingText.GetComponentInChildren<Text>().text = Mathf.Round(a) + TranslationManager.instance.NotEnoughCostInfo[5];
         }
     }
 
     public void AddAni(int a)
     {
-        GameObject thingDestroyPlz = diaUpScreenObj.GetPooledObject();
-        thingDestroyPlz.SetActive(true);
-        thingDestroyPlz.transform.SetParent(diaUpPos.transform);
-        thingDestroyPlz.transform.position = DiaUpScreen.transform.position;
-        thingDestroyPlz.GetComponent<OneDirection>().TransReset();
-        thingDestroyPlz.transform.localScale = Vector3.one;
+        GameObject floatingText = diaUpScreenObj.GetPooledObject();
+        floatingText.SetActive(true);
+        floatingText.transform.SetParent(diaUpPos.transform);
+        floatingText.transform.position = DiaUpScreen.transform.position;
+        floatingText.GetComponent<OneDirection>().TransReset();
+        floatingText.transform.localScale = Vector3.one;
         if (TranslationManager.instance.curTrans == 1)
         {
-            thingDestroyPlz.GetComponentInChildren<Text>().text = "Get " + Mathf.Round(a) + " gold.";
+            floatingText.GetComponentInChildren<Text>().text = "Get " + Mathf.Round(a) + " gold.";
         }
         else
         {
-            thingDestroyPlz.GetComponentInChildren<Text>().text = Mathf.Round(a) + TranslationManager.instance.NotEnoughCostInfo[6];
+            floatingText.GetComponentInChildren<Text>().text = Mathf.Round(a) + TranslationManager.instance.NotEnoughCostInfo[6];
         }
     }
     public void AddAniText(string a)
     {
-        GameObject thingDestroyPlz = diaUpScreenObj.GetPooledObject();
-        thingDestroyPlz.SetActive(true);
-        thingDestroyPlz.transform.SetParent(diaUpPos.transform);
-        thingDestroyPlz.transform.position = DiaUpScreen.transform.position;
-        thingDestroyPlz.GetComponent<OneDirection>().TransReset();
-        thingDestroyPlz.transform.localScale = Vector3.one;
+        GameObject floatingText = diaUpScreenObj.GetPooledObject();
+        floatingText.SetActive(true);
+        floatingText.transform.SetParent(diaUpPos.transform);
+        floatingText.transform.position = DiaUpScreen.transform.position;
+        floatingText.GetComponent<OneDirection>().TransReset();
+        floatingText.transform.localScale = Vector3.one;
 
-        thingDestroyPlz.GetComponentInChildren<Text>().text = a;
+        floatingText.GetComponentInChildren<Text>().text = a;
     }
 
 

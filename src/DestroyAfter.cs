@@ -6,9 +6,9 @@ public class DestroyAfter : MonoBehaviour
 {
     void Start()
     {
-        StartCoroutine(SortOfUpgradeDataLater());
+        StartCoroutine(SetActiveFalseLater());
     }
-    IEnumerator SortOfUpgradeDataLater()
+    IEnumerator SetActiveFalseLater()
     {
         yield return new WaitForSeconds(2.0f);
         gameObject.SetActive(false);

@@ -47,18 +47,18 @@ public class SkillCreate : MonoBehaviour {
       
         player = GameObject.FindWithTag("Player").transform;
 
-        for (int IDs = 0; IDs < activeSkills.Count; IDs++)
+        for (int id = 0; id < activeSkills.Count; id++)
         {
-            activeSkills[IDs].ActiveSkillCoolCount = activeSkills[IDs].ActiveSkillCoolCountMax;
-            activeSkills[IDs].coolTimeActive = false;
-            activeSkills[IDs].ActiveSkillButton.gameObject.SetActive(false);
-            if (CheckIfItemIsInInventory(IDs))
+            activeSkills[id].ActiveSkillCoolCount = activeSkills[id].ActiveSkillCoolCountMax;
+            activeSkills[id].coolTimeActive = false;
+            activeSkills[id].ActiveSkillButton.gameObject.SetActive(false);
+            if (CheckIfSkillIsInSlots(id))
             {
-                activeSkills[IDs].ActiveSkillButton.gameObject.SetActive(true);
+                activeSkills[id].ActiveSkillButton.gameObject.SetActive(true);
             }
 
-            activeSkills[IDs].ActiveSkillText.text = string.Empty;
-            activeSkills[IDs].ActiveSkillButton.interactable = false;
+            activeSkills[id].ActiveSkillText.text = string.Empty;
+            activeSkills[id].ActiveSkillButton.interactable = false;
         }
 
     }
@@ -154,7 +154,7 @@ public class SkillCreate : MonoBehaviour {
         Units = GameObject.FindGameObjectsWithTag("Unit");
         for (int i = 0; i < Units.Length; i++)
         {
-            PlayerParams params1 = Units[i].GetComponent<PlayerParams>();
+            PlayerParams unitParams = Units[i].GetComponent<PlayerParams>();
             UnitFSM fsm = Units[i].GetComponent<UnitFSM>();
 
 
@@ -177,13 +177,13 @@ public class SkillCreate : MonoBehaviour {
                 buff.transform.localScale = Vector3.one * 1.5f;
             }
             
-            if (hpPlus != 0) params1.maxHpSkillPlusReceive = hpPlus;
-            if (attPlus != 0) params1.attackMinSkillPlusReceive = attPlus;
-            if (hpRe != 0) params1.HPReSkillReceive = hpRe;
+            if (hpPlus != 0) unitParams.maxHpSkillPlusReceive = hpPlus;
+            if (attPlus != 0) unitParams.attackMinSkillPlusReceive = attPlus;
+            if (hpRe != 0) unitParams.HPReSkillReceive = hpRe;
             if (attSpeed != 0) fsm.attackSkillAniSpeed = attSpeed;
             if (moveSpeed != 0) fsm.moveSkillAniSpeed = moveSpeed;
             if (moveSpeed != 0) fsm.moveSkillPlusSpeed = moveSpeed;
-            params1.InitParams();
+            unitParams.InitParams();
 
         }
 
@@ -202,11 +202,11 @@ public class SkillCreate : MonoBehaviour {
         Units = GameObject.FindGameObjectsWithTag("Unit");
         for (int i = 0; i < Units.Length; i++)
         {
-            PlayerParams params1 = Units[i].GetComponent<PlayerParams>();
+            PlayerParams unitParams = Units[i].GetComponent<PlayerParams>();
             UnitFSM fsm = Units[i].GetComponent<UnitFSM>();
             if (id == 5)
             {
-                params1.attackMinSkillPlusReceive = 0;
+                unitParams.attackMinSkillPlusReceive = 0;
             }
             if (id == 6)
             {
@@ -214,13 +214,13 @@ public class SkillCreate : MonoBehaviour {
             }
             if (id == 7)
             {
-                params1.maxHpSkillPlusReceive = 0;
+                unitParams.maxHpSkillPlusReceive = 0;
             }
-            params1.HPReSkillReceive = 0;
+            unitParams.HPReSkillReceive = 0;
           
             fsm.moveSkillAniSpeed = curmoveSpeed;
             fsm.moveSkillPlusSpeed = curmoveSpeed;
-            params1.InitParams();
+            unitParams.InitParams();
 
         }
         for (int i = 0; i < UpgradeManager.instance.UpgradeDatas.Count; i++)
@@ -229,7 +229,7 @@ public class SkillCreate : MonoBehaviour {
         }
 
     }
-    bool CheckIfItemIsInInventory(int skill)
+    bool CheckIfSkillIsInSlots(int skill)
     {
         for (int i = 0; i < SkillManager.instance.Skills.Count; i++)
         {
@@ -343,7 +343,7 @@ public class SkillCreate : MonoBehaviour {
         Units = GameObject.FindGameObjectsWithTag("Unit");
         for (int i = 0; i < Units.Length; i++)
         {
-            PlayerParams params1 = Units[i].GetComponent<PlayerParams>();
+            PlayerParams unitParams = Units[i].GetComponent<PlayerParams>();
             UnitFSM fsm = Units[i].GetComponent<UnitFSM>();
             
             if (id == 10)
@@ -353,19 +353,19 @@ public class SkillCreate : MonoBehaviour {
             }
             if (id == 11)
             {
-                params1.passiveHPReSkillReceive = hpRe;
+                unitParams.passiveHPReSkillReceive = hpRe;
             }
             if (id == 13)
             {
-                params1.passiveattackMinSkillPlusReceive = attPlus;
+                unitParams.passiveattackMinSkillPlusReceive = attPlus;
             }
 
             if (id == 14)
             {
-                params1.passivemaxHpSkillPlusReceive = hpPlus;
+                unitParams.passivemaxHpSkillPlusReceive = hpPlus;
             }
 
-            params1.InitParams();
+            unitParams.InitParams();
 
         }
         if(id==13||id==14)
@@ -382,17 +382,17 @@ public class SkillCreate : MonoBehaviour {
         Units = GameObject.FindGameObjectsWithTag("Unit");
         for (int i = 0; i < Units.Length; i++)
         {
-            PlayerParams params1 = Units[i].GetComponent<PlayerParams>();
+            PlayerParams unitParams = Units[i].GetComponent<PlayerParams>();
             UnitFSM fsm = Units[i].GetComponent<UnitFSM>();
 
             fsm.moveSkillAniSpeed = curmoveSpeed;
             fsm.moveSkillPlusSpeed = curmoveSpeed;
-            params1.passiveHPReSkillReceive=curhpRe;
+            unitParams.passiveHPReSkillReceive=curhpRe;
 
-            params1.passiveattackMinSkillPlusReceive=curattPlus;
-            params1.passivemaxHpSkillPlusReceive = curhpPlus;
+            unitParams.passiveattackMinSkillPlusReceive=curattPlus;
+            unitParams.passivemaxHpSkillPlusReceive = curhpPlus;
             Debug.Log(curattPlus);
-            params1.InitParams();
+            unitParams.InitParams();
         }
 
         for (int i = 0; i < SkillManager.instance.SkillSlotAmount; i++)
@@ -458,25 +458,25 @@ public class SkillCreate : MonoBehaviour {
 		player = GameObject.FindWithTag("Player").transform;
 		curplayer = player.position;
 
-			GameObject IceMineObject = activeSkills[id].ActiveSkillObjects.GetPooledObject ();
+			GameObject skillObject = activeSkills[id].ActiveSkillObjects.GetPooledObject ();
 			float xrand = Random.Range (-2.5f, 2.5f);
 			float yrand = Random.Range (-5.0f, 3f);
-		if(IceMineObject.GetComponent<ActiveSkill>() !=null)
+		if(skillObject.GetComponent<ActiveSkill>() !=null)
 		{
-			IceMineObject.GetComponent<ActiveSkill> ().damage = activeSkills[id].ActiveSkillDamage;
-			IceMineObject.GetComponent<ActiveSkill> ().skillDamage = true;
-            IceMineObject.GetComponent<ActiveSkill>().skillId = id;
+			skillObject.GetComponent<ActiveSkill> ().damage = activeSkills[id].ActiveSkillDamage;
+			skillObject.GetComponent<ActiveSkill> ().skillDamage = true;
+            skillObject.GetComponent<ActiveSkill>().skillId = id;
         }
 
-			IceMineObject.transform.position = new Vector3 (curplayer.x + xrand, curplayer.y + yrand, 0);
-			IceMineObject.gameObject.SetActive (true);
+			skillObject.transform.position = new Vector3 (curplayer.x + xrand, curplayer.y + yrand, 0);
+			skillObject.gameObject.SetActive (true);
 			if (id == 1) {
-				IceMineObject.GetComponent<PlayerParams> ().attackMinPlusReceive = activeSkills[id].ActiveSkillDamage;
-				IceMineObject.GetComponent<UnitFSM> ().Reseting ();
+				skillObject.GetComponent<PlayerParams> ().attackMinPlusReceive = activeSkills[id].ActiveSkillDamage;
+				skillObject.GetComponent<UnitFSM> ().Reseting ();
 			}
 
 			if (id == 3 && player.gameObject.GetComponent<PlayerFSM> ().curEnemy != null) {
-				IceMineObject.transform.position = player.gameObject.GetComponent<PlayerFSM> ().curEnemy.position;
+				skillObject.transform.position = player.gameObject.GetComponent<PlayerFSM> ().curEnemy.position;
 			}
 	}
 	IEnumerator ActiveSkillTime(int id, float speed){

@@ -11,7 +11,7 @@ public class SkillDatabase : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		skillList = GetComponent<Skills>();
-		ConstructItemDatabase ();
+		ConstructSkillDatabase ();
 	}
 	
 	public Skill FetchSkillByID(int id){
@@ -23,7 +23,7 @@ public class SkillDatabase : MonoBehaviour {
 		}
 		return null;
 	}
-	void ConstructItemDatabase (){
+	void ConstructSkillDatabase (){
 		for (int i = 0; i < 15; i++) {
 			skillList.SkillsInit (i);
 			database.Add( new Skill(skillList.ID, skillList.Title,skillList.Level,skillList.Icon,skillList.Description,skillList.SubDescript));

@@ -88,20 +88,20 @@ public class StageManager : MonoBehaviour {
             {
                 stageslots.Add(Instantiate(this.stage));
                 stageslots[i].transform.SetParent(stagePanel.transform);
-                StageData temp2 = stageslots[i].GetComponent<StageData>();
-                temp2.StageNum.text = i.ToString();
+                StageData stageData = stageslots[i].GetComponent<StageData>();
+                stageData.StageNum.text = i.ToString();
                 
                 if (i == 0)
                 {
-                    temp2.StageNum.text = string.Empty;
-                    temp2.Stage.text = "HOME";
+                    stageData.StageNum.text = string.Empty;
+                    stageData.Stage.text = "HOME";
                     
                 }
-                temp2.StageName.text = TranslationManager.instance.stageName[i];
-                temp2.StageEnter.text = TranslationManager.instance.stageEnter;
+                stageData.StageName.text = TranslationManager.instance.stageName[i];
+                stageData.StageEnter.text = TranslationManager.instance.stageEnter;
                 stages[i].stageNum = i;
                 StageClass temp = stages[i];
-                temp2.thisButton.onClick.AddListener(delegate { WayPoint(temp); });
+                stageData.thisButton.onClick.AddListener(delegate { WayPoint(temp); });
                     stageslots[i].GetComponent<StageData>().thisButton.interactable = false;
                 stageslots[i].transform.localScale = Vector3.one;
             }            
@@ -399,11 +399,11 @@ public class StageManager : MonoBehaviour {
         {
             chest.SetActive(false);
         }
-        GameObject chestMonki = GameObject.FindGameObjectWithTag("EventPig");
-        if(chestMonki != null)
+        GameObject eventPig = GameObject.FindGameObjectWithTag("EventPig");
+        if(eventPig != null)
         {
            
-            chestMonki.gameObject.GetComponent<EventHamjel>().HamjelDead();
+            eventPig.gameObject.GetComponent<EventHamjel>().HamjelDead();
         }
         
         int randomLoadImg = UnityEngine.Random.Range(0, 9);
@@ -488,10 +488,10 @@ public class StageManager : MonoBehaviour {
             {
                 chest.SetActive(false);
             }
-            GameObject chestMonki = GameObject.FindGameObjectWithTag("EventPig");
-            if (chestMonki != null)
+            GameObject eventPig = GameObject.FindGameObjectWithTag("EventPig");
+            if (eventPig != null)
             {
-                chestMonki.gameObject.GetComponent<EventHamjel>().HamjelDead();
+                eventPig.gameObject.GetComponent<EventHamjel>().HamjelDead();
             }
         }
 

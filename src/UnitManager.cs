@@ -248,8 +248,8 @@ public class UnitManager : MonoBehaviour
 
         SummonManager.instance.SummonUnitInit(go, id);
 
-        GameObject enemyPointOb = GameObject.FindWithTag("Player");
-        go.transform.position = new Vector3(enemyPointOb.transform.position.x, enemyPointOb.transform.position.y - 0.5f, enemyPointOb.transform.position.z);
+        GameObject player = GameObject.FindWithTag("Player");
+        go.transform.position = new Vector3(player.transform.position.x, player.transform.position.y - 0.5f, player.transform.position.z);
     }
 
     public void GraveGenerate(Vector3 pos, int MonNum)
