@@ -1,4 +1,4 @@
-// Jobs 2, 8, 9, 10, 11 of shared/jobs.md (money, quests, collection, shop, avatars) and their faults.
+// Money, quests, collection, shop and avatars, and their faults.
 using System.Linq;
 using UnityEngine;
 using UnityEngine.Purchasing;

@@ -1,4 +1,4 @@
-// Jobs 12-17: auto play, touch, fights, active skills, buffs, passive skills.
+// Auto play, touch, fights, active skills, buffs and passive skills.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Jobs 18-23: skill slots, members, tables, tooltip, small parts, saved game.
+// Skill slots, members, tables, tooltip, small parts and the saved game.
 using System;
 using System.Linq;
 using UnityEngine;

@@ -1,4 +1,4 @@
-// Jobs 1, 3, 4, 5, 6, 7 of shared/jobs.md (language, stage list, travel, stage clear, timers, boss level) and their faults.
+// Language, stage list, travel, stage clear, timers and the boss level, and their faults.
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
